@@ -22,7 +22,7 @@ public class mg_touch : MonoBehaviour
 		posY -= OHeight/2;
 		
 		// Both axes scale by height, so wider screens keep the picture centered. Example: on
-		// 1920x1080 with posX 740, the value becomes 960+60*1.5=1050.
+		// 1920x1080 with posX 740, the value becomes 960+100*1.5=1110.
 		posX = theX+(int)(posX*(float)theH/(float)OHeight);
 		posY = theY+(int)(posY*(float)theH/(float)OHeight);
 		// Flips Y, because mouse positions count up from the bottom of the screen.
