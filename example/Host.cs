@@ -104,7 +104,7 @@ public static class Host
 		scripts.ForEach(s => s.Call("Start"));
 	}
 
-	static T Add<T>(GameObject g) where T : MonoBehaviour, new()
+	public static T Add<T>(GameObject g) where T : MonoBehaviour, new()
 	{
 		T t = g.AddComponent<T>();
 		scripts.Add(t);
@@ -112,7 +112,7 @@ public static class Host
 	}
 
 	// A child of the face with its own AudioSource; x, y on the 1280x720 layout, y down from the top.
-	static T Spot<T>(GameObject root, int x, int y, string name, float length) where T : mg_touch, new()
+	public static T Spot<T>(GameObject root, int x, int y, string name, float length) where T : mg_touch, new()
 	{
 		GameObject g = new GameObject();
 		g.transform.parent = root.transform;

@@ -4,7 +4,8 @@ public class mg_change:MonoBehaviour
 {
 	public Texture2D icon_back;
 	/// <summary>
-	/// Every tap is offered to all spots, so overlapping spots can all fire on one tap.
+	/// Every tap is offered to the spots in order until one starts a swap, so of overlapping spots
+	/// only the first fires.
 	/// </summary>
 	public mg_touch[] touchArray;
 	
@@ -34,7 +35,8 @@ public class mg_change:MonoBehaviour
 		{
 			foreach(mg_touch mg in touchArray)
 			{
-				mg.touch(Input.mousePosition);
+				if(!bChanging)
+					mg.touch(Input.mousePosition);
 			}
 			
 		}

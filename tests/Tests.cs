@@ -54,6 +54,15 @@ public class Tests
 		Assert.Contains("play smile.wav", log.ToString());
 		Assert.Equal("mg_yqbd_001a_1 smile", Step("880 420", "wait 0.5"));
 		Assert.Equal("mg_yqbd_001a_1 calm", Step("wait 0.5"));
+		// Two spots on one place: one tap swaps the face once, and the face comes back.
+		GameObject root = new GameObject();
+		SpriteRenderer face = root.AddComponent<SpriteRenderer>();
+		face.sprite = new Sprite { name = "calm" };
+		mg_change c = Host.Add<mg_change>(root);
+		c.touchArray = new mg_touch[] { Host.Spot<mg_touch>(root, 640, 200, "oh", 1), Host.Spot<mg_touch>(root, 640, 200, "wink", 2) };
+		c.Call("Start");
+		Step("640 520", "wait 2");
+		Assert.Equal("calm", face.sprite.name);
 	}
 
 	[Fact]
