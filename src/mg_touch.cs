@@ -33,11 +33,11 @@ public class mg_touch : MonoBehaviour
 	
 	public void touch(Vector2 thePos)
 	{
-		Vector2 newPos = new Vector2(posX,posY);
-		Vector2 abs = newPos - thePos;
-		int lenght = (int)abs.magnitude;
+		Vector2 spotPos = new Vector2(posX,posY);
+		Vector2 offset = spotPos - thePos;
+		int length = (int)offset.magnitude;
 		// Hit test uses the truncated distance, strictly inside radius R.
-		if(lenght < R)
+		if(length < R)
 		{
 			touch_event();
 		}
@@ -52,8 +52,8 @@ public class mg_touch : MonoBehaviour
 		audio.PlayOneShot(sound,30f);
 		sr.sprite = faceSprite;
 		
-		mg_change BU2 = transform.root.gameObject.GetComponent<mg_change>();
-		BU2.bChanging = true;
+		mg_change change = transform.root.gameObject.GetComponent<mg_change>();
+		change.bChanging = true;
 		
 		// The face goes back, and taps are allowed again, after exactly the length of the sound.
 		Invoke("BackupChange",sound.length);
@@ -64,8 +64,8 @@ public class mg_touch : MonoBehaviour
 		sr = transform.root.gameObject.GetComponent<SpriteRenderer>();
 		sr.sprite = faceSpriteOld;
 		
-		mg_change BU3 = transform.root.gameObject.GetComponent<mg_change>();
-		BU3.bChanging = false;
+		mg_change change = transform.root.gameObject.GetComponent<mg_change>();
+		change.bChanging = false;
 	}
 	
 	// Use this for initialization
