@@ -23,12 +23,12 @@ public class mg_touch : MonoBehaviour
 		
 		// Both axes scale by height, so wider screens keep the picture centered. Example: on
 		// 1920x1080 with posX 740, the value becomes 960+100*1.5=1110.
-		posX = theX+(int)(posX*(float)theH/(float)OHeight);
-		posY = theY+(int)(posY*(float)theH/(float)OHeight);
+		posX = theX+(int)(posX*(float)theH/OHeight);
+		posY = theY+(int)(posY*(float)theH/OHeight);
 		// Flips Y, because mouse positions count up from the bottom of the screen.
 		posY = theH-posY;
 		
-		R = (int)(R*(float)theH/(float)OHeight);
+		R = (int)(R*(float)theH/OHeight);
 	}
 	
 	public void touch(Vector2 thePos)
