@@ -8,22 +8,19 @@ public class mg_touch_x : mg_touch
 	{
 		Debug.Log ("====touch_XXXXXXXXX====");
 		
-		AudioClip soundOld = null;
-		Sprite faceSpriteOld = null;
-		
-		soundOld = sound;
-		faceSpriteOld = faceSprite;
+		AudioClip normalSound = sound;
+		Sprite normalFaceSprite = faceSprite;
 
-		mg_change BU = transform.root.gameObject.GetComponent<mg_change>();
+		mg_change change = transform.root.gameObject.GetComponent<mg_change>();
 		// Too few happy taps gives the angry sound and face; enough taps resets the count.
-		if(BU.happy_num < BU.x_num )
+		if(change.happy_num < change.x_num )
 		{
 			sound = angrySound;
 			faceSprite = angryFaceSprite ;
 		}
 		else
 		{
-			BU.happy_num = 0;
+			change.happy_num = 0;
 		}
 		
 		
@@ -31,8 +28,8 @@ public class mg_touch_x : mg_touch
 		
 		// The normal sound and face are restored because base.touch_event has already used the
 		// swapped ones.
-		sound = soundOld ;
-		faceSprite = faceSpriteOld;
+		sound = normalSound ;
+		faceSprite = normalFaceSprite;
 	}
 	
 	// Use this for initialization

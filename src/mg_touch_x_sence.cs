@@ -8,29 +8,26 @@ public class mg_touch_x_sence : mg_touch
 	{
 		Debug.Log ("====touch_XXXXXXXXX_sence====");
 		
-		AudioClip soundOld = null;
-		Sprite faceSpriteOld = null;
-		
-		soundOld = sound;
-		faceSpriteOld = faceSprite;
+		AudioClip normalSound = sound;
+		Sprite normalFaceSprite = faceSprite;
 
-		mg_change_sence BU = transform.root.gameObject.GetComponent<mg_change_sence>();
-		if(BU.happy_num < BU.x_num )
+		mg_change_sence change = transform.root.gameObject.GetComponent<mg_change_sence>();
+		if(change.happy_num < change.x_num )
 		{
 			sound = angrySound;
 			faceSprite = angryFaceSprite ;
 		}
 		else
 		{
-			BU.happy_num = 0;
+			change.happy_num = 0;
 			// Only a non-angry tap counts toward x_num_need for loading the next scene.
-			BU.x_touched_num++;
+			change.x_touched_num++;
 		}
 		
 		
 		base.touch_event();
 		
-		sound = soundOld ;
-		faceSprite = faceSpriteOld;
+		sound = normalSound ;
+		faceSprite = normalFaceSprite;
 	}
 }
